@@ -3,6 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public partial class David_Transition : MonoBehaviour
 {
+	public GameObject Marker;
 
 	public David_Transition()
 	{}

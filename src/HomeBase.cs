@@ -3,6 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public partial class HomeBase : MonoBehaviour
 {
+	public GameObject Marker;
 
 	public HomeBase()
 	{}

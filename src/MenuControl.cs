@@ -3,6 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public partial class MenuControl : MonoBehaviour
 {
+	public int NextUp;
 
 	public MenuControl()
 	{}

@@ -3,6 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public partial class Transition : MonoBehaviour
 {
+	public GameObject Marker;
 
 	public Transition()
 	{}

@@ -3,6 +3,10 @@ using UnityEngine;
 [System.Serializable]
 public partial class Zoom_in : MonoBehaviour
 {
+	public int zoom;
+	public int normal;
+	public float smooth;
+	private bool isZoomed;
 
 	public Zoom_in()
 	{

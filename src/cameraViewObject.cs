@@ -3,6 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public partial class cameraViewObject : MonoBehaviour
 {
+	private Vector2 rotationVelocity;
 
 	public cameraViewObject()
 	{}
