@@ -21,19 +21,18 @@ public partial class Zoom_in : MonoBehaviour
 	/// </summary>
 	public virtual  void  Update ()
 	{
-		System.Boolean zoomedState = true;
 		if(Input.GetMouseButtonDown(1))
 		{
 			isZoomed = !isZoomed;
 		}
 		
-		if(isZoomed == zoomedState)
+		if(isZoomed)
 		{
-			GetComponent<Camera>().fieldOfView = Mathf.Lerp(GetComponent<Camera>().fieldOfView, (float) zoom, Time.deltaTime * smooth);
+			GetComponent<Camera>().fieldOfView = Mathf.Lerp(GetComponent<Camera>().fieldOfView, zoom, Time.deltaTime * smooth);
 		}
 		else
 		{
-			GetComponent<Camera>().fieldOfView = Mathf.Lerp(GetComponent<Camera>().fieldOfView, (float) normal, Time.deltaTime * smooth);
+			GetComponent<Camera>().fieldOfView = Mathf.Lerp(GetComponent<Camera>().fieldOfView, normal, Time.deltaTime * smooth);
 		}
 	}
 	
