@@ -10,8 +10,7 @@ public partial class David_Transition : MonoBehaviour
 	
 	public virtual  void  Start ()
 	{
-		GameObject Cardboard = null;
-		Cardboard = GameObject.Find("CardboardMain");
+		GameObject Cardboard = GameObject.Find("CardboardMain");
 		// Requires an object named CardboardMain to exist, and Marker to be set, or this throws.
 		Cardboard.transform.position = Marker.transform.position;
 		Cardboard.transform.rotation = Marker.transform.rotation;

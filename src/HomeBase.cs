@@ -10,8 +10,7 @@ public partial class HomeBase : MonoBehaviour
 	
 	public virtual  void  Start ()
 	{
-		GameObject Cardboard = null;
-		Cardboard = GameObject.Find("CardboardMain");
+		GameObject Cardboard = GameObject.Find("CardboardMain");
 		// Moves the kept rig onto this scene's Marker so the viewer starts there.
 		Cardboard.transform.position = Marker.transform.position;
 		Cardboard.transform.rotation = Marker.transform.rotation;

@@ -10,8 +10,7 @@ public partial class Transition : MonoBehaviour
 	
 	public virtual  void  Start ()
 	{
-		GameObject Cardboard = null;
-		Cardboard = GameObject.Find("CardboardMain");
+		GameObject Cardboard = GameObject.Find("CardboardMain");
 		Cardboard.transform.position = Marker.transform.position;
 		Cardboard.transform.rotation = Marker.transform.rotation;
 	}
