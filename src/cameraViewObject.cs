@@ -13,15 +13,12 @@ public partial class cameraViewObject : MonoBehaviour
 	
 	public virtual  void  Update ()
 	{
-		if(!false)
+		if(Input.GetMouseButton(0) || Input.GetMouseButton(1))
 		{
-			if(Input.GetMouseButton(0) || Input.GetMouseButton(1))
-			{
-				// Horizontal input is raised to the 1.5 power keeping its sign, so fast drags spin
-				// more than slow ones.
-				rotationVelocity.x = rotationVelocity.x + Mathf.Pow(Mathf.Abs(Input.GetAxis("Mouse X")), 1.5f) * Mathf.Sign(Input.GetAxis("Mouse X"));
-				rotationVelocity.y = rotationVelocity.y - Input.GetAxis("Mouse Y") * 0.04f;
-			}
+			// Horizontal input is raised to the 1.5 power keeping its sign, so fast drags spin
+			// more than slow ones.
+			rotationVelocity.x = rotationVelocity.x + Mathf.Pow(Mathf.Abs(Input.GetAxis("Mouse X")), 1.5f) * Mathf.Sign(Input.GetAxis("Mouse X"));
+			rotationVelocity.y = rotationVelocity.y - Input.GetAxis("Mouse Y") * 0.04f;
 		}
 		
 		Vector3 position = transform.position;
